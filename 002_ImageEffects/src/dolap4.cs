@@ -1,0 +1,114 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+/// <summary>
+/// Hides the player in wardrobe four. D while aiming at it swaps to the inside cameras and hides
+/// lights, arm, flashlight mesh and input; a second press reverses it.
+/// </summary>
+public class dolap4 : MonoBehaviour {
+    //layer
+    public LayerMask dolaplayer2;
+    //3 görünüm arasında geçiş
+    public Camera dicamera1l;
+    public Camera dicamera2l;
+    //stereo varken
+    public Camera dicamera1r;
+    public Camera dicamera2r;
+    //dolabın içinde miyiz?
+    public bool diicerde;
+    //Ses
+    public AudioClip ses;
+    AudioSource audioSource;
+    public GameObject aktive;
+    public GameObject aktive2;
+    public GameObject fl;
+
+
+    // Use this for initialization
+    void Start () {
+        dicamera1l.enabled = true;
+        dicamera1r.enabled = true;
+        dicamera2l.enabled = false;
+        dicamera2r.enabled = false;
+        audioSource = GetComponent<AudioSource>();
+    }
+
+    void OnTriggerStay(Collider col)
+    {
+        RaycastHit hit;
+        Ray bak = Camera.main.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
+
+        // Entry also needs the overlapping collider tagged "d4" and diicerde false.
+        if (Physics.Raycast(bak, out hit, dolaplayer2)&& hit.collider.tag=="db4" && col.gameObject.tag == "d4" && Input.GetButtonDown("D") && !diicerde)
+        {
+            
+            GameObject.Find("Player").GetComponent<feneryak>().ngtt = true;
+            GameObject.Find("isiklariaktifyap").GetComponent<isikcalistir>().etkin = true;
+            GameObject.Find("kol").GetComponent<SkinnedMeshRenderer>().enabled = false;
+            fl.GetComponent<MeshRenderer>().enabled = false;
+            GameObject.FindWithTag("kemkem").GetComponent<comel>().ind = true;
+            GameObject.FindWithTag("kemkem").GetComponent<UserInput>().enabled = false;
+            GameObject.Find("Player").GetComponent<hareket>().enabled = false;
+
+            dicamera1r.enabled = false;
+            dicamera1l.enabled = false;
+            dicamera2l.enabled = true;
+            dicamera2r.enabled = true;
+            GameObject.Find("forel").GetComponent<MeshRenderer>().enabled = true;
+
+            // diicerde turns true only a second later, so the exit check below cannot catch this
+            // same press, and D is ignored meanwhile.
+            Invoke("waitawhile", 1.0f);
+            
+            aktive.GetComponent<move>().dolapta = true;
+            aktive2.GetComponent<gg>().dolapici = true;
+
+            // A press while the clip is still playing gets no sound.
+            if (!audioSource.isPlaying)
+            {
+                audioSource.PlayOneShot(ses, 0.7f);
+            }
+        }
+
+        // Exit needs only the press and diicerde; no aim or collider tag is checked.
+        if (Input.GetButtonDown("D") && diicerde==true)
+        {
+            GameObject.Find("Player").GetComponent<feneryak>().ngtt = false;
+            GameObject.Find("isiklariaktifyap").GetComponent<isikcalistir>().etkin = false;
+            GameObject.Find("kol").GetComponent<SkinnedMeshRenderer>().enabled = true;
+            fl.GetComponent<MeshRenderer>().enabled = true;
+            GameObject.FindWithTag("kemkem").GetComponent<comel>().ind = false;
+            GameObject.FindWithTag("kemkem").GetComponent<UserInput>().enabled = true ;
+
+            // diicerde stays true for a second after leaving, which blocks re-entry during that
+            // time.
+            Invoke("cik", 1.0f);
+
+            dicamera2r.enabled = false;
+            dicamera2l.enabled = false;
+            dicamera1l.enabled = true;
+            dicamera1r.enabled = true;
+            GameObject.Find("Player").GetComponent<hareket>().enabled = true;
+            GameObject.Find("forel").GetComponent<MeshRenderer>().enabled = false;
+            
+            aktive.GetComponent<move>().dolapta = false;
+            aktive2.GetComponent<gg>().dolapici = false;
+
+            if (!audioSource.isPlaying)
+            {
+                audioSource.PlayOneShot(ses, 0.7f);
+            }
+        }
+    }
+    void waitawhile()
+    {
+
+        diicerde = true;
+    }
+    void cik()
+    {
+
+        diicerde = false;
+    }
+
+}
