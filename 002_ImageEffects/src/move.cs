@@ -66,7 +66,7 @@ public class move : MonoBehaviour
         {
             audioSource.PlayOneShot(gordum, 1f);
         }
-        if (audioSource.isPlaying == false && icinde == true && itsen)
+        if (audioSource.isPlaying == false && icinde == false && itsen)
         {
             audioSource.PlayOneShot(ingordum, 2f);
         }

@@ -1,5 +1,5 @@
 using UnityEngine;
-public class characterController : MonoBehaviour
+public class hareket : MonoBehaviour
 {
   public float hiz;
   public float speed = 10.0f;

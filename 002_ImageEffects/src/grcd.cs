@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class grcd : MonoBehaviour
+{
+    public bool brea;
+}

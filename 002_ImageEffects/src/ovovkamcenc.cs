@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class ovovkamcenc : MonoBehaviour
+{
+    public bool etkin;
+}
