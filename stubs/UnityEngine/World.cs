@@ -84,8 +84,7 @@ namespace UnityEngine
 
         static IEnumerable<MonoBehaviour> Running()
         {
-            return objects.ToList().Where(o => o.active).SelectMany(o => o.components.ToList())
-                .OfType<MonoBehaviour>().Where(s => s.enabled && !s.destroyed && s.gameObject.active);
+            return objects.ToList().SelectMany(o => o.components.ToList()).OfType<MonoBehaviour>().Where(s => s.enabled && s.gameObject.active);
         }
 
         internal static List<Collider> Colliders()
