@@ -80,9 +80,10 @@ namespace UnityEngine
         {
             hitInfo = new RaycastHit();
             float nearest = maxDistance;
+            Vector3 along = direction.normalized;
             foreach (Collider collider in World.Colliders())
             {
-                float? distance = (layerMask & (1 << collider.gameObject.layer)) != 0 ? collider.Hit(origin, direction.normalized) : null;
+                float? distance = (layerMask & (1 << collider.gameObject.layer)) != 0 ? collider.Hit(origin, along) : null;
                 if (distance <= nearest)
                 {
                     nearest = distance.Value;
