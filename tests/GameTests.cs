@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -253,12 +254,23 @@ public class GameTests : Sahne
         Assert.True(keyn.an.GetBool("isWalking") && !keyn.an.GetBool("isIdle"));
         Assert.Equal(new[] { keyn.a, keyn.b, keyn.c }, Enumerable.Range(1, 17).Where(Shown));
         Assert.Null(GameObject.Find("bu"));
-        Assert.Equal(keyn.a == 3 || keyn.b == 9 || keyn.c == 16, violin.GetComponent<AudioSource>().played.Count == 1);
-        keyn.e = 20;
-        keyn.a = 3;
-        keyn.b = keyn.c = 0;
-        World.Run(0.04f);
-        Assert.True(violin.enabled);
+        Assert.Equal(keyn.a == 3 || keyn.b == 9 || keyn.b == 11 || keyn.c >= 16, violin.GetComponent<AudioSource>().played.Count == 1);
+        var rolled = new HashSet<int>();
+        for (int i = 0; i < 200; i++)
+        {
+            keyn.acalistir = true;
+            World.Step(0.02f);
+            rolled.UnionWith(new[] { keyn.a, keyn.b, keyn.c });
+        }
+        Assert.Equal(Enumerable.Range(1, 17), rolled.OrderBy(i => i));
+        foreach (int slot in new[] { 3, 9, 11, 16, 17 })
+        {
+            violin.enabled = false;
+            keyn.e = 20;
+            keyn.a = keyn.b = keyn.c = slot;
+            World.Step(0.02f);
+            Assert.True(violin.enabled);
+        }
         Assert.NotEmpty(violin.GetComponent<AudioSource>().played);
     }
 

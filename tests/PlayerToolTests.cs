@@ -107,14 +107,12 @@ public class PlayerToolTests : Sahne
         Camera display = nv.NVdisplay.GetComponent<Camera>();
         Input.Hold("z", true);
         World.Run(2);
-        Input.Hold("z", false);
-        World.Step(0.02f);
         Assert.Equal(10, display.fieldOfView);
+        Input.Hold("z", false);
         Input.Hold("x", true);
         World.Run(2);
-        Input.Hold("x", false);
-        World.Step(0.02f);
         Assert.Equal(30, display.fieldOfView);
+        Input.Hold("x", false);
     }
 
     [Fact]

@@ -32,18 +32,6 @@ public class NightVision : MonoBehaviour
 			}
 		}
 		
-		//clamp zoom level between 10 and 30
-		if (NVdisplay.GetComponent<Camera>().fieldOfView > 10) {
-		} else {
-			NVdisplay.GetComponent<Camera>().fieldOfView = 10;
-		}
-		// Clamping runs before the z/x change below, so the field of view can sit one degree
-		// outside 10..30 until the next frame.
-		if (NVdisplay.GetComponent<Camera>().fieldOfView < 30) {
-		} else {
-			NVdisplay.GetComponent<Camera>().fieldOfView = 30;
-		}
-		
 		//control camera fov by buttons. Used to zoom in/out
 		if (Input.GetKey("z")) {
 			// One degree per frame while held, so the zoom speed depends on the frame rate.
@@ -51,6 +39,16 @@ public class NightVision : MonoBehaviour
 		}
 		if (Input.GetKey("x")) {
 			NVdisplay.GetComponent<Camera>().fieldOfView = NVdisplay.GetComponent<Camera>().fieldOfView + 1;
+		}
+		
+		//clamp zoom level between 10 and 30
+		if (NVdisplay.GetComponent<Camera>().fieldOfView > 10) {
+		} else {
+			NVdisplay.GetComponent<Camera>().fieldOfView = 10;
+		}
+		if (NVdisplay.GetComponent<Camera>().fieldOfView < 30) {
+		} else {
+			NVdisplay.GetComponent<Camera>().fieldOfView = 30;
 		}
 	}
 

@@ -31,10 +31,10 @@ public class testeskeyn : MonoBehaviour
     {
         if (acalistir==true)
         {
-            // The int overload excludes the upper bound: a is 1 to 4, b is 6 to 10, c is 12 to 16.
-            a=Random.Range(1,5);
-            b=Random.Range(6,11);
-            c=Random.Range(12,17);
+            // The int overload excludes the upper bound: a is 1 to 5, b is 6 to 11, c is 12 to 17.
+            a=Random.Range(1,6);
+            b=Random.Range(6,12);
+            c=Random.Range(12,18);
             // Cleared so the roll happens once per entry, not every frame.
             acalistir=false;
         }
