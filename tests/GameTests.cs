@@ -271,6 +271,7 @@ public class GameTests : Sahne
             World.Step(0.02f);
             Assert.True(violin.enabled);
         }
+        World.Step(0.02f);
         Assert.NotEmpty(violin.GetComponent<AudioSource>().played);
     }
 
