@@ -10,12 +10,12 @@ public class EnemyTests : Sahne
     [Fact]
     public void G14_WardrobesHideThePlayerAndLetHimOut()
     {
-        var wardrobes = new (Type type, string seen, string body, string inside, float corner)[]
+        var wardrobes = new (Type type, string seen, string body, string inside)[]
         {
-            (typeof(dolap3), "dolap3", "donu3", "düel", 0.5f),
-            (typeof(dolap4), "db4", "d4", "forel", 0.5f),
-            (typeof(dolap5), "db5", "d5", "fayel", 0.5f),
-            (typeof(tertemiz), "dolap", "donu", "el", 1f),
+            (typeof(dolap3), "dolap3", "donu3", "düel"),
+            (typeof(dolap4), "db4", "d4", "forel"),
+            (typeof(dolap5), "db5", "d5", "fayel"),
+            (typeof(tertemiz), "dolap", "donu", "el"),
         };
         foreach (var w in wardrobes)
         {
@@ -27,8 +27,8 @@ public class EnemyTests : Sahne
             var crouch = Add<comel>("kemkem", "kemkem");
             var look = crouch.gameObject.AddComponent<UserInput>();
             var inside = Add<MeshRenderer>(w.inside);
-            Ray ray = Add<Camera>("main", "MainCamera").ViewportPointToRay(new Vector3(w.corner, w.corner, 0));
-            Box("wardrobe", w.seen, ray.origin + ray.direction * 5, 8);
+            Look(w.seen);
+            Box("glass", "Untagged", new Vector3(0, 0, 2));
             Box("body", w.body, new Vector3(0, 0, 0));
             dynamic d = Wire(Tetik(Add<AudioSource>("dolap")).gameObject.AddComponent(w.type));
             var enemy = ((GameObject)d.aktive).AddComponent<move>();
@@ -49,11 +49,11 @@ public class EnemyTests : Sahne
             }
             World.Step(0.02f);
             Hidden(false);
-            Press("D");
+            Press("D", 0.04f);
             Hidden(true);
             Assert.Single(door.played);
             World.Run(1.1f);
-            Press("D");
+            Press("D", 0.04f);
             Hidden(false);
             Assert.Equal(2, door.played.Count);
         }
@@ -118,9 +118,10 @@ public class EnemyTests : Sahne
         caught.dolapici = false;
         player.transform.position = new Vector3(0, 0, 0);
         World.Step(0.02f);
-        Assert.True(scream.sc && !scream.local1.enabled && scream.multip2.enabled);
+        Assert.True(!scream.local1.enabled && scream.multip2.enabled);
         Assert.Contains(scream.cases, scream.a.played);
         World.Run(5.1f);
+        Assert.Single(scream.a.played);
         Assert.Equal("Lgame", SceneManager.asked);
     }
 
@@ -181,6 +182,7 @@ public class EnemyTests : Sahne
     {
         World.Reset();
         Look(seen);
+        Box("glass", "Untagged", new Vector3(0, 0, 2));
         Box("stay", stay, new Vector3(0, 0, 0));
         Add<Animator>(animated).enabled = false;
         return Wire(Tetik(Add<AudioSource>(typeof(T).Name)).gameObject.AddComponent<T>());
@@ -203,6 +205,7 @@ public class EnemyTests : Sahne
         Scared("camera", crawler.tikirti, crawler.GetComponent<AudioSource>(), "fk");
         World.Run(3);
         Assert.Null(GameObject.Find("obj"));
+        Assert.Single(crawler.GetComponent<AudioSource>().played, c => c == crawler.tikirti);
 
         var alen = Scare<asilialenanimenabled>("aln", "sndl", "alenasili");
         World.Run(0.5f);

@@ -64,12 +64,12 @@ public class GameTests : Sahne
     public void G4_PlayerMovesWithAxes()
     {
         var walk = Add<CharacterController>("Player", "Player").gameObject.AddComponent<hareket>();
-        walk.hiz = 0.1f;
+        walk.hiz = 2;
         Input.SetAxis("Vertical", 1);
         Input.SetAxis("Horizontal", 1);
         World.Run(1);
         Assert.Equal(10, walk.transform.position.z, 0.01);
-        Assert.True(walk.transform.position.x > 0);
+        Assert.Equal(2, walk.transform.position.x, 0.01);
     }
 
     [Fact]

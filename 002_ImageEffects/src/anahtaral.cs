@@ -109,11 +109,11 @@ public class anahtaral: MonoBehaviour
             // restarting, and ikiyi nulls the clips 3 s later so they are not replayed.
             if (saydir==2)
             {
-                if (aud.isPlaying==false && TR==true)
+                if (aud.isPlaying==false && TR==true && en!=null)
                 {
                     aud.PlayOneShot(en,1f);
                 }
-                if (aud.isPlaying==false && EN==true)
+                if (aud.isPlaying==false && EN==true && ENa1!=null)
                 {
                     aud.PlayOneShot(ENa1,2f);
                 }
@@ -124,11 +124,11 @@ public class anahtaral: MonoBehaviour
 
             else if (saydir==1)
             {
-                if (aud.isPlaying==false && TR==true)
+                if (aud.isPlaying==false && TR==true && eniki!=null)
                 {
                     aud.PlayOneShot(eniki,1f);
                 }
-                if (aud.isPlaying==false && EN==true)
+                if (aud.isPlaying==false && EN==true && ENa2!=null)
                 {
                     aud.PlayOneShot(ENa2,2f);
                 }

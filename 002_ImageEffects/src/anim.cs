@@ -15,6 +15,7 @@ public class anim : MonoBehaviour
     public GameObject obj;
     public GameObject fk;
     public LayerMask ly2;
+    bool bakti;
     // Use this for initialization
 
     void Start()
@@ -41,10 +42,10 @@ public class anim : MonoBehaviour
         RaycastHit hit;
         Ray bak = Camera.main.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
 
-        // No press or flag gates this, so every stay call that passes schedules the whole timeline
-        // again.
-        if (Physics.Raycast(bak, out hit, ly2)&& hit.collider.tag == "yrtk" && col.gameObject.tag == "cikcik")
+        // bakti is set on the first pass, so the whole timeline is scheduled once.
+        if (Physics.Raycast(bak, out hit, Mathf.Infinity, ly2)&& hit.collider.tag == "yrtk" && col.gameObject.tag == "cikcik" && !bakti)
         {
+            bakti = true;
             GameObject.Find("camera").GetComponent<Animator>().enabled = true;
             GameObject.Find("crawler").GetComponent<Animator>().enabled = true;
             GameObject.Find("re").GetComponent<Animator>().enabled = true;

@@ -10,6 +10,10 @@ public class asilialenanimenabled : MonoBehaviour
     public GameObject yoket;
 
    public LayerMask ly4;
+    // D is read in Update, once a frame, and kept for the next physics step, as a frame may have
+    // none and trigger messages come from physics steps.
+    bool basti;
+    bool basildi;
     void Start()
     {
         // This object must also carry the AudioSource used below.
@@ -21,14 +25,23 @@ public class asilialenanimenabled : MonoBehaviour
     {
 
 
-        
+        if (Input.GetButtonDown("D"))
+        {
+            basti = true;
+        }
 
+    }
+
+    void FixedUpdate()
+    {
+        basildi = basti;
+        basti = false;
     }
     private void OnTriggerStay(Collider col)
     {{
             RaycastHit hit;
             Ray ray = Camera.main.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
-            if (Physics.Raycast(ray, out hit,  ly4 ) && hit.collider.tag == "aln" && col.gameObject.tag == "sndl" && Input.GetButtonDown("D"))
+            if (Physics.Raycast(ray, out hit, Mathf.Infinity, ly4 ) && hit.collider.tag == "aln" && col.gameObject.tag == "sndl" && basildi)
             {
                // Needs an active object named alenasili with an Animator, or this line throws.
                GameObject.Find("alenasili").GetComponent<Animator>().enabled = true;

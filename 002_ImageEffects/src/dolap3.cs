@@ -18,6 +18,10 @@ public class dolap3 : MonoBehaviour
     public GameObject aktive;
     public GameObject aktive2;
     public GameObject fl;
+    // D is read in Update, once a frame, and kept for the next physics step, as a frame may have
+    // none and trigger messages come from physics steps.
+    bool basti;
+    bool basildi;
     // Start is called before the first frame update
     void Start()
     {
@@ -31,6 +35,20 @@ public class dolap3 : MonoBehaviour
 
         audioSource= GetComponent<AudioSource>();
     }
+    void Update()
+    {
+        if (Input.GetButtonDown("D"))
+        {
+            basti = true;
+        }
+    }
+
+    void FixedUpdate()
+    {
+        basildi = basti;
+        basti = false;
+    }
+
     /// <summary>
     /// Unity calls this for each collider that stays inside the trigger.
     /// </summary>
@@ -44,11 +62,11 @@ public class dolap3 : MonoBehaviour
             // must be looking straight at the wardrobe.
             Ray ray3 = Camera.main.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
 
-            if (Physics.Raycast(ray3, out hit, (int)dolaplayer3))
+            if (Physics.Raycast(ray3, out hit, Mathf.Infinity, dolaplayer3))
             {
                 if (hit.collider.tag == "dolap3")
                 {
-                    if (Input.GetButtonDown("D"))
+                    if (basildi)
                     {
                         if (düicerde == false)
                         {
@@ -91,7 +109,7 @@ public class dolap3 : MonoBehaviour
         }
         // Leaving is checked for any collider staying in the trigger, not only "donu3", and does
         // not need the player to look at the wardrobe.
-        if (Input.GetButtonDown("D"))
+        if (basildi)
         {
             if (düicerde == true)
             {

@@ -22,6 +22,10 @@ public class dolap5 : MonoBehaviour {
     public GameObject aktive;
     public GameObject aktive2;
     public GameObject fl;
+    // D is read in Update, once a frame, and kept for the next physics step, as a frame may have
+    // none and trigger messages come from physics steps.
+    bool basti;
+    bool basildi;
 
 
     // Use this for initialization
@@ -33,13 +37,27 @@ public class dolap5 : MonoBehaviour {
         audioSource = GetComponent<AudioSource>();
     }
 
+    void Update()
+    {
+        if (Input.GetButtonDown("D"))
+        {
+            basti = true;
+        }
+    }
+
+    void FixedUpdate()
+    {
+        basildi = basti;
+        basti = false;
+    }
+
     void OnTriggerStay(Collider col)
     {
         RaycastHit hit;
         Ray bak = Camera.main.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
 
         // Entry also needs the overlapping collider tagged "d5" and diicerde false.
-        if (Physics.Raycast(bak, out hit, dolaplayer2) && hit.collider.tag == "db5" && col.gameObject.tag == "d5" && Input.GetButtonDown("D") && !diicerde)
+        if (Physics.Raycast(bak, out hit, Mathf.Infinity, dolaplayer2) && hit.collider.tag == "db5" && col.gameObject.tag == "d5" && basildi && !diicerde)
         {
             GameObject.Find("Player").GetComponent<feneryak>().ngtt = true;
             GameObject.Find("isiklariaktifyap").GetComponent<isikcalistir>().etkin = true;
@@ -70,7 +88,7 @@ public class dolap5 : MonoBehaviour {
         }
 
         // Exit checks only the press and diicerde, not aim or collider tag.
-        if (Input.GetButtonDown("D") && diicerde == true)
+        if (basildi && diicerde == true)
         {
             GameObject.Find("Player").GetComponent<feneryak>().ngtt = false;
             GameObject.Find("isiklariaktifyap").GetComponent<isikcalistir>().etkin = false;

@@ -17,7 +17,7 @@ public class ekmnk : MonoBehaviour {
         RaycastHit hit;
         Ray bak = Camera.main.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
 
-        if (Physics.Raycast(bak, out hit, mnk) && hit.collider.tag == "mnk")
+        if (Physics.Raycast(bak, out hit, Mathf.Infinity, mnk) && hit.collider.tag == "mnk")
         {
             et = true;
         }

@@ -20,6 +20,7 @@ public class hareket : MonoBehaviour
         float translationZ = Input.GetAxis("Vertical") * speed;
         float translationX = Input.GetAxis("Horizontal") * hiz;
         translationZ *= Time.deltaTime;
+        translationX *= Time.deltaTime;
         transform.Translate(translationX, 0, translationZ);
 
     }

@@ -17,7 +17,7 @@ public class sayac : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // baslamazamani is never set here, so t counts from game start.
+        // baslamazamani is set only by puf, so t counts from game start or the last reset.
         t = Time.time - baslamazamani;
         string dakika = ((int)t / 60).ToString();
         // For t = 125.347 both labels show 2:5.35, with no zero padding.
@@ -32,6 +32,7 @@ public class sayac : MonoBehaviour
         if(puf == true){
           dakika = null;
           saniye = null;
+          baslamazamani = Time.time;
           puf = false;
         }
 

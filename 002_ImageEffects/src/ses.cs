@@ -20,8 +20,7 @@ public class ses : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // sc is never cleared here. While it is true, the cameras switch, cases plays and bitir is
-        // queued again on every frame.
+        // sc is cleared here, so the cameras switch, cases plays and bitir is queued once.
         if (sc==true)
         {
             local1.enabled=false;
@@ -30,13 +29,14 @@ public class ses : MonoBehaviour
             multip2.enabled=true;
             a.PlayOneShot(cases,1.0f);
             Invoke("bitir",2f);
+            sc=false;
         }
     }
 
     void bitir()
     {
-        // Nulling cases stops the every-frame replay. The scene loads 3 s later, about 5 s after
-        // sc is first set.
+        // Nulling cases keeps it from playing again. The scene loads 3 s later, about 5 s after
+        // sc is set.
         cases=null;
         Invoke("getirsahne",3f);
     }

@@ -24,6 +24,10 @@ public class tertemiz : MonoBehaviour {
     public GameObject aktive3;
     public GameObject eldon;
     public GameObject fl;
+    // D is read in Update, once a frame, and kept for the next physics step, as a frame may have
+    // none and trigger messages come from physics steps.
+    bool basti;
+    bool basildi;
 
    
     // Use this for initialization
@@ -35,14 +39,27 @@ public class tertemiz : MonoBehaviour {
         audioSource = GetComponent<AudioSource>();
     }
 	
+    void Update()
+    {
+        if (Input.GetButtonDown("D"))
+        {
+            basti = true;
+        }
+    }
+
+    void FixedUpdate()
+    {
+        basildi = basti;
+        basti = false;
+    }
+
     void OnTriggerStay(Collider col)
     {
         RaycastHit hit;
-        // Viewport point (1, 1) is the top-right corner of the view, not the centre used by the
-        // other wardrobes.
-        Ray bak = Camera.main.ViewportPointToRay(new Vector3(1f, 1f, 1f));
+        // Viewport point (0.5, 0.5) is the centre of the view, as for the other wardrobes.
+        Ray bak = Camera.main.ViewportPointToRay(new Vector3(0.5f, 0.5f, 0));
 
-        if (Physics.Raycast(bak, out hit, dolaplayer)&& hit.collider.tag == "dolap" && col.gameObject.tag == "donu" && Input.GetButtonDown("D") && !icerde )
+        if (Physics.Raycast(bak, out hit, Mathf.Infinity, dolaplayer)&& hit.collider.tag == "dolap" && col.gameObject.tag == "donu" && basildi && !icerde )
         {
             GameObject.Find("isiklariaktifyap").GetComponent<isikcalistir>().etkin = true;
             GameObject.Find("kol").GetComponent<SkinnedMeshRenderer>().enabled = false;
@@ -72,7 +89,7 @@ public class tertemiz : MonoBehaviour {
             GameObject.Find("Player").GetComponent<feneryak>().ngtt = true;
         }
 
-        if (Input.GetButtonDown("D") && icerde == true)
+        if (basildi && icerde == true)
         {
             GameObject.Find("Player").GetComponent<feneryak>().ngtt = false;
             GameObject.Find("isiklariaktifyap").GetComponent<isikcalistir>().etkin = false;

@@ -120,6 +120,8 @@ namespace UnityEngine
 
     public static class Mathf
     {
+        public const float Infinity = float.PositiveInfinity;
+
         public static float Lerp(float a, float b, float t)
         {
             return a + (b - a) * Math.Clamp(t, 0, 1);
