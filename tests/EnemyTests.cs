@@ -28,7 +28,6 @@ public class EnemyTests : Sahne
             var look = crouch.gameObject.AddComponent<UserInput>();
             var inside = Add<MeshRenderer>(w.inside);
             Look(w.seen);
-            Box("glass", "Untagged", new Vector3(0, 0, 2));
             Box("body", w.body, new Vector3(0, 0, 0));
             dynamic d = Wire(Tetik(Add<AudioSource>("dolap")).gameObject.AddComponent(w.type));
             var enemy = ((GameObject)d.aktive).AddComponent<move>();
@@ -182,7 +181,6 @@ public class EnemyTests : Sahne
     {
         World.Reset();
         Look(seen);
-        Box("glass", "Untagged", new Vector3(0, 0, 2));
         Box("stay", stay, new Vector3(0, 0, 0));
         Add<Animator>(animated).enabled = false;
         return Wire(Tetik(Add<AudioSource>(typeof(T).Name)).gameObject.AddComponent<T>());

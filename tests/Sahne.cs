@@ -54,10 +54,12 @@ public abstract class Sahne
         return script;
     }
 
-    /// <summary>The main camera at the origin looking along z at a box with that tag on layer 8.</summary>
+    /// <summary>The main camera at the origin looking along z at a box with that tag on layer 8,
+    /// past an untagged box on layer 0.</summary>
     protected static Camera Look(string tag)
     {
         Box("seen", tag, new Vector3(0, 0, 5), 8);
+        Box("glass", "Untagged", new Vector3(0, 0, 2));
         return Add<Camera>("main", "MainCamera");
     }
 
