@@ -23,7 +23,6 @@ public class Bino : MonoBehaviour
 
 	virtual public void Update()
 	{
-		bool m = true;
 		//change zoom state
 		if (Input.GetButtonDown("B")) {
 			// Each press flips the target. Each frame the Lerp covers Time.deltaTime * smooth of
@@ -31,7 +30,7 @@ public class Bino : MonoBehaviour
 			isZoomed = !isZoomed;
 		}
 		//The camera zooms and Binocular is displaying       
-		if (isZoomed == m) {
+		if (isZoomed) {
 			//start zoom
 			GetComponent<Camera>().fieldOfView = Mathf.Lerp(GetComponent<Camera>().fieldOfView, zoom, Time.deltaTime * smooth);
 			//displaying Binocular

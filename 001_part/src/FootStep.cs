@@ -5,8 +5,8 @@ using UnityEngine;
 [RequireComponent(typeof(AudioSource))]
 public class FootStep : MonoBehaviour
 {
-	public AudioClip[] @ground; //walking sounds
-	private bool @step; //the foot step sound for walking
+	public AudioClip[] ground; //walking sounds
+	private bool step; //the foot step sound for walking
 
 	public float audioStepLengthWalk; // time between step sounds when walking
 
@@ -16,20 +16,19 @@ public class FootStep : MonoBehaviour
 	/// </summary>
 	public virtual void OnControllerColliderHit(ControllerColliderHit hit)
 	{
-		bool r = true;
 		//physic of player
-		CharacterController m = (CharacterController)GetComponent(typeof(CharacterController));
+		CharacterController controller = GetComponent<CharacterController>();
 		//collider with ground
-		if (m.isGrounded && m.velocity.magnitude < 7 && m.velocity.magnitude > 5 && hit.gameObject.tag == "Ground" && @step == r)
+		if (controller.isGrounded && controller.velocity.magnitude < 7 && controller.velocity.magnitude > 5 && hit.gameObject.tag == "Ground" && step)
 		{
 			//start sounds
 			StartCoroutine(WalkOnGround());
 			return;
 		} //walk step
 		//collider with ground the player touch the ground and does not greater than 7 
-		if (!m.isGrounded){return;}
-		if (m.velocity.magnitude >= 7){return;}
-		if (m.velocity.magnitude <= 5 || hit.gameObject.tag != "Untagged" || @step != r){return;}
+		if (!controller.isGrounded){return;}
+		if (controller.velocity.magnitude >= 7){return;}
+		if (controller.velocity.magnitude <= 5 || hit.gameObject.tag != "Untagged" || !step){return;}
 		//start sounds
 		StartCoroutine(WalkOnGround());
 	}
@@ -37,9 +36,9 @@ public class FootStep : MonoBehaviour
 	public virtual System.Collections.IEnumerator WalkOnGround()
 	{
 		// Clearing step first keeps later hits from starting overlapping sounds during the wait.
-		@step = false;
+		step = false;
 		//random sound
-		GetComponent<AudioSource>().clip = @ground[UnityEngine.Random.Range(0, @ground.Length)];
+		GetComponent<AudioSource>().clip = ground[UnityEngine.Random.Range(0, ground.Length)];
 		//set volume
 		GetComponent<AudioSource>().volume = 0.1f;
 		//start audio file
@@ -47,7 +46,7 @@ public class FootStep : MonoBehaviour
 		// step comes back only after this wait, so at most one sound plays per audioStepLengthWalk
 		// seconds (0.45 s by default).
 		yield return new WaitForSeconds(audioStepLengthWalk);
-		@step = true;
+		step = true;
 	}
 
 

@@ -27,25 +27,22 @@ public class FreeLoock : MonoBehaviour
 	private void UpdateRotation(float deltaTime)
 	{
 		//Required rotation calculated on mouse movements (by given sensitivity)
-		Quaternion m = Quaternion.Euler(mouseSens * new Vector3(-Input.GetAxis("Mouse Y"), Input.GetAxis("Mouse X"), 0));
+		Quaternion mouseRotation = Quaternion.Euler(mouseSens * new Vector3(-Input.GetAxis("Mouse Y"), Input.GetAxis("Mouse X"), 0));
 		
 		//  Calculated rotation times mouse response 
-		requiredRotation *= m;
+		requiredRotation *= mouseRotation;
 
 		//  Fix roll angle to zero	(no roll movement)
 		//  sets z to 0 or set Euler angles to the specified values: x, y and z.
 		Vector3 vector3 = requiredRotation.eulerAngles;
 		// Roll is zeroed after each accumulation so pitch and yaw never drift into roll.
-		int zz = 0;
-		float arrayElementZ;
-		vector3.z = arrayElementZ = zz;
-		Vector3 vector3_2;
-		requiredRotation.eulerAngles = vector3_2 = vector3;
+		vector3.z = 0;
+		requiredRotation.eulerAngles = vector3;
 
 		//  Lerps camera rotation between current and required rotation by speed of smoothing (response of smoothing) * deltaTime 
 		transform.rotation = Quaternion.Lerp(transform.rotation,
 			requiredRotation,
-			deltaTime * (mouseSmoothing));
+			deltaTime * mouseSmoothing);
 	}
 
 	//  We can use Choose Update() or FixedUpdate() for smoothing

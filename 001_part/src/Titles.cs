@@ -37,20 +37,19 @@ public class Titles : MonoBehaviour
 	/*	function with chnage position of all components active on object in delta time*/
 	private void UpdateTranslation(float deltaTime)
 	{   //if flagger is false (several false) or if true several true - else
-		bool b;  
+		bool pastMaxDist;
          
-		b = false;
 		if (inSpace == Space.World) {
 			//	Check whether object has translated farther than maxDist
-			b = Vector3.Distance(startPos, transform.position) > maxDist;
+			pastMaxDist = Vector3.Distance(startPos, transform.position) > maxDist;
 		} else {
 			//	If space is local - calculate local position
-			b = Vector3.Distance(startPos, transform.localPosition) > maxDist;
+			pastMaxDist = Vector3.Distance(startPos, transform.localPosition) > maxDist;
 		}
         
 		// The check runs before this frame's move, so the object can pass maxDist by up to one
 		// step before it is reset or deactivated.
-		if (b) {
+		if (pastMaxDist) {
 			//		If cycling is flagged - respawn the object to the start position
 			if (cyclic) {
 				if (inSpace == Space.World) {
