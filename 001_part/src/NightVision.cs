@@ -27,7 +27,7 @@ public class NightVision : MonoBehaviour
 			// sees the old state.
 			if (!isEnabled) {
 				StartCoroutine(Open());
-		} else if (isEnabled) {
+			} else {
 				StartCoroutine(Close());
 			}
 		}
@@ -42,12 +42,10 @@ public class NightVision : MonoBehaviour
 		}
 		
 		//clamp zoom level between 10 and 30
-		if (NVdisplay.GetComponent<Camera>().fieldOfView > 10) {
-		} else {
+		if (NVdisplay.GetComponent<Camera>().fieldOfView <= 10) {
 			NVdisplay.GetComponent<Camera>().fieldOfView = 10;
 		}
-		if (NVdisplay.GetComponent<Camera>().fieldOfView < 30) {
-		} else {
+		if (NVdisplay.GetComponent<Camera>().fieldOfView >= 30) {
 			NVdisplay.GetComponent<Camera>().fieldOfView = 30;
 		}
 	}
