@@ -8,7 +8,7 @@ using Xunit;
 public class EnemyTests : Sahne
 {
     [Fact]
-    public void G14_WardrobesHideThePlayerAndLetHimOut()
+    public void WardrobesHideThePlayerAndLetHimOut()
     {
         var wardrobes = new (Type type, string seen, string body, string inside)[]
         {
@@ -59,7 +59,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G15_EnemyChasesTheSeenPlayerElseWanders()
+    public void EnemyChasesTheSeenPlayerElseWanders()
     {
         move.itsen = true;
         var enemy = Wire(Add<NavMeshAgent>("enemy").gameObject.AddComponent<move>());
@@ -87,7 +87,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G16_PetStayingPicksNewWaypointEveryThreeSeconds()
+    public void PetStayingPicksNewWaypointEveryThreeSeconds()
     {
         var away = Tetik(Add<selectaway>("waypoint"));
         away.snd = Add<move>("enemy").gameObject;
@@ -104,7 +104,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G17_TouchingTheEnemyEndsTheGameUnlessHidden()
+    public void TouchingTheEnemyEndsTheGameUnlessHidden()
     {
         var scream = Wire(Tetik(Add<AudioSource>("enemy")).gameObject.AddComponent<ses>());
         var caught = scream.gameObject.AddComponent<gg>();
@@ -125,7 +125,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G18_WardrobeAttackLastsFourSeconds()
+    public void WardrobeAttackLastsFourSeconds()
     {
         var attack = Wire(Tetik(Add<dolapforsnade>("dolap")));
         attack.dolaptaforsnade = true;
@@ -137,7 +137,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G19_ChaserScareSwapsCamerasAndEnds()
+    public void ChaserScareSwapsCamerasAndEnds()
     {
         var chaser = Wire(Tetik(Add<NavMeshAgent>("chaser")).gameObject.AddComponent<foliv>());
         chaser.gameObject.AddComponent<AudioSource>();
@@ -157,7 +157,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G20_SpiderHeadsForItsTarget()
+    public void SpiderHeadsForItsTarget()
     {
         var spider = Add<NavMeshAgent>("spider").gameObject.AddComponent<spiderhareket>();
         spider.spda = new GameObject("target");
@@ -168,7 +168,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G21_FollowerStepsTowardCharacter()
+    public void FollowerStepsTowardCharacter()
     {
         var follow = Add<FollowScript>("follower");
         follow.Character = new GameObject("character").transform;
@@ -195,7 +195,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G22_LookScaresPlayAndRemoveThemselves()
+    public void LookScaresPlayAndRemoveThemselves()
     {
         var crawler = Scare<anim>("yrtk", "cikcik", "camera");
         Add<Animator>("crawler");
@@ -219,7 +219,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G23_SoundTriggers()
+    public void SoundTriggers()
     {
         var sound = Wire(Tetik(Add<AudioSource>("auvses")).gameObject.AddComponent<auvses>());
         Box("Player", "Player", new Vector3(0, 0, 0));
@@ -239,7 +239,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G24_NearTheKeysWhilePlayerInside()
+    public void NearTheKeysWhilePlayerInside()
     {
         var near = Tetik(Add<kontrol>("kontrol"));
         near.cameraninici = Add<anahtaral>("kamera").gameObject;
@@ -253,7 +253,7 @@ public class EnemyTests : Sahne
     }
 
     [Fact]
-    public void G25_ConditionalHideRecordsItsArguments()
+    public void ConditionalHideRecordsItsArguments()
     {
         var one = new ConditionalHideAttribute("a", true, true);
         Assert.Equal(("a", "", true, true), (one.ConditionalSourceField, one.ConditionalSourceField2, one.HideInInspector, one.Inverse));

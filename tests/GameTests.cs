@@ -10,7 +10,7 @@ using Xunit;
 public class GameTests : Sahne
 {
     [Fact]
-    public void G1_LanguageButtonsSetFlagsAndEnglishTexts()
+    public void LanguageButtonsSetFlagsAndEnglishTexts()
     {
         var menu = Wire(Add<selectlanguage>("menu"));
         menu.canvas_TR = new[] { Add<Canvas>("canvas0"), Add<Canvas>("canvas1") };
@@ -34,7 +34,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G2_SliderSetsSensitivityAndLabel()
+    public void SliderSetsSensitivityAndLabel()
     {
         var print = Add<Text>("label").gameObject.AddComponent<sensivitytextprint>();
         print.sensivityslider = Add<Slider>("slider");
@@ -47,7 +47,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G3_TimerShowsMinutesSecondsAndStops()
+    public void TimerShowsMinutesSecondsAndStops()
     {
         var timer = Add<sayac>("timer");
         timer.soltest = Add<Text>("left");
@@ -61,7 +61,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G4_PlayerMovesWithAxes()
+    public void PlayerMovesWithAxes()
     {
         var walk = Add<CharacterController>("Player", "Player").gameObject.AddComponent<hareket>();
         walk.hiz = 2;
@@ -73,7 +73,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G5_LookFollowsSliderSensitivityUnlessDisabled()
+    public void LookFollowsSliderSensitivityUnlessDisabled()
     {
         var look = Add<UserInput>("kemkem", "kemkem");
         var print = Add<Text>("label").gameObject.AddComponent<sensivitytextprint>();
@@ -92,7 +92,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G6_ButtonACrouchesAndStands()
+    public void ButtonACrouchesAndStands()
     {
         var crouch = Add<comel>("kemkem", "kemkem");
         crouch.transform.localPosition = new Vector3(0, 1.6f, 0);
@@ -106,7 +106,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G7_FlashlightFlipsLightsUnlessBlocked()
+    public void FlashlightFlipsLightsUnlessBlocked()
     {
         feneryak fener = Fener();
         Press("C");
@@ -123,7 +123,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G8_PhoneShowsAndHidesUnlessInWardrobe()
+    public void PhoneShowsAndHidesUnlessInWardrobe()
     {
         var phone = Add<telefonlabak>("phone");
         phone.el = Add<SkinnedMeshRenderer>("el").gameObject;
@@ -139,7 +139,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G9_PhoneNightVisionSwapsEffectsAndBlocksFlashlight()
+    public void PhoneNightVisionSwapsEffectsAndBlocksFlashlight()
     {
         feneryak fener = Fener();
         var effect = Add<NoiseAndScratches>("phonecam");
@@ -166,7 +166,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G10_ThreeKeysCountDownAndOpenTheDoor()
+    public void ThreeKeysCountDownAndOpenTheDoor()
     {
         anahtaral.TR = true;
         anahtaral keys = Kamera();
@@ -200,7 +200,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G11_KeyRoomEvents()
+    public void KeyRoomEvents()
     {
         anahtaral keys = Kamera();
         Yerlestir("a4", 0);
@@ -233,7 +233,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G12_KeyPlacementRevealsOneSlotPerGroup()
+    public void KeyPlacementRevealsOneSlotPerGroup()
     {
         var keyn = Wire(Tetik(Add<testeskeyn>("testeskeyn")));
         keyn.witpar1.AddComponent<SkinnedMeshRenderer>();
@@ -276,7 +276,7 @@ public class GameTests : Sahne
     }
 
     [Fact]
-    public void G13_ExitLoadsGameOnlyAfterTheKeys()
+    public void ExitLoadsGameOnlyAfterTheKeys()
     {
         var exit = Wire(Tetik(Add<AudioSource>("door")).gameObject.AddComponent<bitiyor>());
         Box("body", "yakalandin", new Vector3(0, 0, 0));

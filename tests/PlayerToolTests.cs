@@ -9,7 +9,7 @@ public class PlayerToolTests : Sahne
     static float Signed(float degrees) => degrees > 180 ? degrees - 360 : degrees;
 
     [Fact]
-    public void P1_RotationTurnsPerSecondInUpdateOrFixedUpdate()
+    public void RotationTurnsPerSecondInUpdateOrFixedUpdate()
     {
         var r = Add<BRILETORRotateTransform>("r");
         r.rotationSpeed = new Vector3(0, 90, 0);
@@ -21,7 +21,7 @@ public class PlayerToolTests : Sahne
     }
 
     [Fact]
-    public void P2_BinocularsZoomInAndOut()
+    public void BinocularsZoomInAndOut()
     {
         Bino bino = Add<Camera>("cam").gameObject.AddComponent<Bino>();
         bino.imageBino = Add<GUITexture>("bino");
@@ -35,7 +35,7 @@ public class PlayerToolTests : Sahne
     }
 
     [Fact]
-    public void P3_FlashlightStartsOffAndFlipsOnC()
+    public void FlashlightStartsOffAndFlipsOnC()
     {
         var f = Add<Flashlight>("f");
         f.flashlight = Add<Light>("light");
@@ -48,7 +48,7 @@ public class PlayerToolTests : Sahne
     }
 
     [Fact]
-    public void P4_FootStepPlaysOnlyAtWalkingSpeedOnGround()
+    public void FootStepPlaysOnlyAtWalkingSpeedOnGround()
     {
         var cc = Add<CharacterController>("player");
         var step = cc.gameObject.AddComponent<FootStep>();
@@ -76,7 +76,7 @@ public class PlayerToolTests : Sahne
     }
 
     [Fact]
-    public void P5_FreeLookTurnsWithMouseWithoutRoll()
+    public void FreeLookTurnsWithMouseWithoutRoll()
     {
         var look = Add<FreeLoock>("look");
         look.mouseSens = -10;
@@ -94,7 +94,7 @@ public class PlayerToolTests : Sahne
     }
 
     [Fact]
-    public void P6_NightVisionOpensLateAndClampsZoom()
+    public void NightVisionOpensLateAndClampsZoom()
     {
         var nv = Add<NightVision>("nv");
         nv.cam = Add<Animation>("cam").gameObject;
@@ -116,7 +116,7 @@ public class PlayerToolTests : Sahne
     }
 
     [Fact]
-    public void P7_EachEnableTiltsWithinAmplitude()
+    public void EachEnableTiltsWithinAmplitude()
     {
         var tilt = Add<RandomizeRotationOnEnable>("tilt");
         tilt.amplitude = new Vector3(10, 20, 30);
@@ -133,7 +133,7 @@ public class PlayerToolTests : Sahne
     }
 
     [Fact]
-    public void P8_ScreenshotCountsItsFiles()
+    public void ScreenshotCountsItsFiles()
     {
         string dir = Directory.CreateTempSubdirectory().FullName;
         var shot = Add<Screenshot>("shot");
@@ -144,7 +144,7 @@ public class PlayerToolTests : Sahne
     }
 
     [Fact]
-    public void P9_TranslationCyclesOrDeactivatesPastMaxDist()
+    public void TranslationCyclesOrDeactivatesPastMaxDist()
     {
         foreach (bool cyclic in new[] { true, false })
         {
