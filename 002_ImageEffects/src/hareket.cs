@@ -14,7 +14,6 @@ public class hareket : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        CharacterController characterController = GetComponent<CharacterController>();
 
         // At speed 10 and 60 fps, full vertical input moves about 0.17 units a frame.
         float translationZ = Input.GetAxis("Vertical") * speed;
